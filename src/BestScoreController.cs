@@ -24,7 +24,7 @@ public class BestScoreController : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-		totalCoins.text = string.Empty + PlayerPrefs.GetInt ("totalCoins", 0);
+		totalCoins.text = string.Empty + PlayerPrefs.GetInt ("money", 0);
 		bestScore.text = PlayerPrefs.GetFloat ("BestDistance", 0) + " m";
 
 		// For example, 999 gives bronze, 1000 to just under 2000 gives silver, and 2000 or more

@@ -14,7 +14,7 @@ public class LevelController : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Balance defaults to zero when nothing has been saved yet.
-		moneyActual = PlayerPrefs.GetInt ("moneyActual", 0);
+		moneyActual = PlayerPrefs.GetInt ("money", 0);
 		money.text = "" + moneyActual;
 
 		level.SetActive(true);
