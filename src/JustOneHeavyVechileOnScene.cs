@@ -5,13 +5,14 @@ using UnityEngine;
 /// </summary>
 public class JustOneHeavyVechileOnScene : MonoBehaviour {
     public static bool isHeavyVechileOnScene;
+    bool holdsSlot;
 
     void Start() {
         // A later spawn destroys itself while another heavy vehicle still holds the flag.
         if (isHeavyVechileOnScene) {
             Destroy(gameObject);
         } else {
-            isHeavyVechileOnScene = true;
+            isHeavyVechileOnScene = holdsSlot = true;
         }
     }
 
@@ -20,7 +21,11 @@ public class JustOneHeavyVechileOnScene : MonoBehaviour {
         // ahead.
         if (playerBIKEControl.thisPosition.z>transform.position.z) {
             Destroy(gameObject, 1);
-            isHeavyVechileOnScene = false;
+            isHeavyVechileOnScene = holdsSlot = false;
         }
+    }
+
+    void OnDestroy() {
+        if (holdsSlot) isHeavyVechileOnScene = false;
     }
 }

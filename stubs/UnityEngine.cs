@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which is not rebuilt here: only what src/, example/ and tests/ call.
+// Stand-in for the Unity engine, not rebuilt here: only what src/, example/ and tests/ call.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
-// Small working replacement for iTween: RotateTo and MoveTo turn or move a transform to a target
-// over the given seconds, a step on each Update, ending exactly on the target.
+// Small working replacement for iTween: RotateTo and MoveTo reach the target in the given seconds.
 using UnityEngine;
 
 public class iTween : MonoBehaviour {

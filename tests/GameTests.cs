@@ -7,7 +7,6 @@ public class GameTests {
 	public GameTests () {
 		PlayerPrefs.DeleteAll ();
 		GlobalVars.sound = true;
-		JustOneHeavyVechileOnScene.isHeavyVechileOnScene = false;
 	}
 
 	[Fact]
@@ -110,7 +109,9 @@ public class GameTests {
 	public void OnlyOneHeavyVehicleAtATime () {
 		GameObject player = Player (100);
 		GameObject first = Heavy ("Truck");
-		Assert.True (Heavy ("Bus").destroyed);
+		GameObject bus = Heavy ("Bus");
+		bus.SendMessage ("OnDestroy");
+		Assert.True (bus.destroyed);
 		first.transform.position = new Vector3 (0, 0, 150);
 		Run (0.25f, player);
 		first.SendMessage ("OnBecameInvisible");
@@ -120,6 +121,8 @@ public class GameTests {
 		Assert.False (JustOneHeavyVechileOnScene.isHeavyVechileOnScene);
 		Run (1, player);
 		Assert.True (first.destroyed);
+		Heavy ("Van").SendMessage ("OnDestroy");
+		Assert.False (Heavy ("Bus").destroyed);
 	}
 
 	[Fact]
