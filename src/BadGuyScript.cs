@@ -19,7 +19,7 @@ public class BadGuyScript : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter(Collider c) {
 
-		if (c.GetComponent<Collider> ().name.Contains ("Player")) {
+		if (c.name.Contains ("Player")) {
 			SoundController.Static.PlayBIKECrashSound ();
 			SoundController.Static.boostAudioControl.enabled = false;
 			// Random.Range with ints excludes the upper bound, so the yaw is -25, 0 or 25 degrees.

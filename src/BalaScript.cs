@@ -35,28 +35,26 @@ public class BalaScript : MonoBehaviour {
 		GameObject hitObject = other.gameObject;
 		// The isDead check stops a second bullet from scoring the same bike. Every "BadGuy" object
 		// must carry trafficBike.
-		if (other.name.StartsWith ("BadGuy") && !hitObject.gameObject.GetComponent<trafficBike> ().isDead) {
+		if (other.name.StartsWith ("BadGuy") && !hitObject.GetComponent<trafficBike> ().isDead) {
 			SoundController.Static.PlayBIKECrashSound ();
 			SoundController.Static.boostAudioControl.enabled = false;
 			hitObject.SendMessage("StopCar", SendMessageOptions.DontRequireReceiver);
 			iTween.RotateTo (hitObject, new Vector3 (90, Random.Range(-1, 2)*25, 0), 1);
-			iTween.RotateTo (hitObject.gameObject, new Vector3 (0, 45, 90), 1);
+			iTween.RotateTo (hitObject, new Vector3 (0, 45, 90), 1);
 			// Pushes the bike 10 units sideways from the bullet, to the side chosen in OnEnable.
-			iTween.MoveTo (hitObject.gameObject, thisTrans.position+new Vector3(10*rotateDir,0,0), 1);
+			iTween.MoveTo (hitObject, thisTrans.position+new Vector3(10*rotateDir,0,0), 1);
 			// The collider is disabled and the bike marked dead before the 1.5 second delayed
 			// Destroy, so no further hits count.
 			hitObject.GetComponent<BoxCollider> ().enabled = false;
 			hitObject.GetComponent<trafficBike> ().isDead = true;
 			Destroy (hitObject, 1.5f);
-			int totalCoins = 0;
-			totalCoins = PlayerPrefs.GetInt ("money", 0);
+			int totalCoins = PlayerPrefs.GetInt ("money", 0);
 			// Each knocked-off bike adds 50 coins.
 			PlayerPrefs.SetInt ("money", totalCoins + 50);
 			PlayerPrefs.Save ();
 			Debug.Log ("DOY PUNTO EN BalaScript");
 
-			int hits = 0;
-			hits = PlayerPrefs.GetInt ("hits", 0);
+			int hits = PlayerPrefs.GetInt ("hits", 0);
 			PlayerPrefs.SetInt ("hits", hits + 1);
 			PlayerPrefs.Save ();
 		}

@@ -31,7 +31,6 @@ namespace UnityEngine {
 		List<Component> components = new List<Component> ();
 		public Transform transform;
 		public bool activeSelf = true;
-		public GameObject gameObject { get { return this; } }
 
 		public GameObject (string name) {
 			this.name = name;
