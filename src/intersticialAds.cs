@@ -18,7 +18,5 @@ public class InterstitialLoadArgs : EventArgs
 public class InterstitialLoadFailedArgs : EventArgs
 {
     public string AdName { get; set; }
-    #pragma warning disable 0067
     public Exception Error { get; set; }
-    #pragma warning restore 0067
 }
